@@ -21,11 +21,9 @@ public class PlayerSpawner : MonoBehaviour
     }
     public Vector3 SpawnPoint()
     {
-        // Half-extents are cast to int before Random.Range(int,int), whose upper bound is
-        // exclusive, so offsets are whole units, e.g. scale.x 5 gives -2..1. Scale below 2 gives
-        // 0.
-        return DetectGround(transform.position + new Vector3(Random.Range(-(int)(transform.localScale.x / 2), (int)(transform.localScale.x / 2)), 0,
-            Random.Range(-(int)(transform.localScale.z / 2), (int)(transform.localScale.z / 2))));
+        // A random point anywhere within the half-extents of the spawner's scale on x and z.
+        return DetectGround(transform.position + new Vector3(Random.Range(-transform.localScale.x / 2, transform.localScale.x / 2), 0,
+            Random.Range(-transform.localScale.z / 2, transform.localScale.z / 2)));
     }
     public GameObject Spawn(GameObject player)
     {

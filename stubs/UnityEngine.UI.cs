@@ -1,0 +1,2 @@
+// Stand-in for the engine's UI namespace.
+namespace UnityEngine.UI { }

@@ -11,16 +11,16 @@ public static class Example
         spawner.transform.localScale = new Vector3(4, 1, 4);
 
         GameObject player = spawner.Spawn(Player());
+        Debug.Log($"{player.name} at {player.transform.position}");
         player.GetComponent<CharacterSystem>().inventory.Items.Add(new ItemCollector { Item = new ItemData(), Num = 3 });
         player.GetComponent<CharacterItemDroper>().DropItem();
 
         GameObject backpack = GameObject.Find("Backpack(Clone)");
-        Debug.Log(backpack.name + " at " + backpack.transform.position);
+        Debug.Log($"{backpack.name} at {backpack.transform.position}");
         foreach (ItemCollector n in backpack.GetComponent<ItemBackpack>().Items)
             Debug.Log($"holds {n.Num} {n.Item}, Active {n.Active}");
     }
 
-    // The player prefab, with its backpack prefab.
     public static GameObject Player()
     {
         GameObject backpack = new GameObject("Backpack");
